@@ -1,0 +1,25 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+
+namespace CvWasm.Components
+{
+    public class Icon : ComponentBase
+    {
+        protected override void BuildRenderTree(RenderTreeBuilder __builder)
+        {
+            // Sequence numbers are constant literals so the renderer can diff the element across
+            // renders.
+            __builder.OpenElement(0, "i");
+            // The class combines the Bootstrap Icons prefix with Name, so "pen" becomes "bi
+            // bi-pen".
+            __builder.AddAttribute(1, "class", icon);
+            __builder.CloseElement();
+        }
+
+        #region Properties
+        [Parameter, EditorRequired]
+        public string Name { get; set; }
+        string icon => $"bi bi-{Name}";
+        #endregion
+    }
+}
