@@ -1,0 +1,11 @@
+using Cv.DataServices.Models;
+
+namespace Cv.DataServices;
+
+public interface ICvDataService
+{
+    /// <summary>
+    /// Returns null when there is no CV with this id in this language.
+    /// </summary>
+    Task<CvData> GetCvDataAsync(string lang, int id);
+}
