@@ -22,9 +22,9 @@ namespace CvWasm.Pages
             }
         }
 
-        private void HandleSubmit()
+        private async Task HandleSubmit()
         {
-
+            await CvDataService.SaveCvDataAsync("en", 0, _formModel);
         }
 
         private CvData _formModel;

@@ -14,6 +14,8 @@ public abstract class SiteContext : BunitContext
 {
     protected SiteContext(string root = "wwwroot")
     {
+        // Nothing is saved in localStorage, so getItem answers null and the files are read.
+        JSInterop.Mode = JSRuntimeMode.Loose;
         var handler = new SiteFiles(Path.Combine(AppContext.BaseDirectory, root));
         Services.AddScoped(sp => new HttpClient(handler) { BaseAddress = new Uri("http://localhost/") });
         Services.AddScoped<LanguageService>();
