@@ -28,7 +28,7 @@ public abstract class SiteContext : BunitContext
         {
             var path = Path.Combine(root, request.RequestUri.AbsolutePath.TrimStart('/'));
             return Task.FromResult(File.Exists(path)
-                ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StreamContent(File.OpenRead(path)) }
+                ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new ByteArrayContent(File.ReadAllBytes(path)) }
                 : new HttpResponseMessage(HttpStatusCode.NotFound));
         }
     }
