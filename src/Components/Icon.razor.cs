@@ -5,21 +5,21 @@ namespace CvWasm.Components
 {
     public class Icon : ComponentBase
     {
-        protected override void BuildRenderTree(RenderTreeBuilder __builder)
+        protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             // Sequence numbers are constant literals so the renderer can diff the element across
             // renders.
-            __builder.OpenElement(0, "i");
+            builder.OpenElement(0, "i");
             // The class combines the Bootstrap Icons prefix with Name, so "pen" becomes "bi
             // bi-pen".
-            __builder.AddAttribute(1, "class", icon);
-            __builder.CloseElement();
+            builder.AddAttribute(1, "class", CssClass);
+            builder.CloseElement();
         }
 
         #region Properties
         [Parameter, EditorRequired]
         public string Name { get; set; }
-        string icon => $"bi bi-{Name}";
+        string CssClass => $"bi bi-{Name}";
         #endregion
     }
 }
