@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using Microsoft.Extensions.Primitives;
 
 namespace CvWasm.Extensions;
 
@@ -14,8 +13,7 @@ public static class NavigationManagerExtension
         var uri = navManager.ToAbsoluteUri(navManager.Uri);
         var queryValues = Microsoft.AspNetCore.WebUtilities.QueryHelpers.ParseQuery(uri.Query);
 
-        StringValues result;
-        queryValues.TryGetValue(key, out result);
+        queryValues.TryGetValue(key, out var result);
 
 
         if (typeof(T).Equals(typeof(int)))

@@ -1,6 +1,5 @@
 using CvWasm.Extensions;
 using Microsoft.AspNetCore.Components;
-using Microsoft.Extensions.Primitives;
 
 namespace CvWasm.Services;
 
